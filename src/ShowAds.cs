@@ -1,0 +1,25 @@
+using UnityEngine;
+using StartApp;
+
+public class ShowAds : MonoBehaviour {
+	
+	void Start () {
+		// GetInt returns zero for an unset key, so ads show by default.
+		if (PlayerPrefs.GetInt("ADSUNLOCK") == 0) {
+			if(!AdsScript.AdmobSplash){
+			StartAppWrapper.showSplash ();
+		}
+	}
+	}
+	
+	void Update () {
+	}
+	
+	public void StartApp()
+	{
+		if (PlayerPrefs.GetInt("ADSUNLOCK") == 0) {
+			StartAppWrapper.showAd();	
+			StartAppWrapper.loadAd();
+		}
+	}
+}

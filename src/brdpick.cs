@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class brdpick : MonoBehaviour {
+
+	public GameObject brdgepane1;
+	public GameObject brdgepanel2;
+
+	// Use this for initialization
+	void Start ()
+	{
+		
+	}
+	/// <summary>
+	/// Touching the second panel trigger swaps the panel objects, resets the machine through
+	/// brdgcons.po and turns forward driving back on.
+	/// </summary>
+	void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.tag == "panelpick2") {
+			brdgepane1.SetActive (true);
+			brdgepanel2.SetActive (false);
+			brdgcons.po.panelpicked ();
+			brdgcons.po.jackup ();
+			brdgcons.po.pfor.SetActive (true);
+
+		}
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		
+	}
+}

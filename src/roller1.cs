@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class roller1 : MonoBehaviour
+{
+    Transform player;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+
+        player = GameObject.FindWithTag("Player").transform;
+    }
+    // Update is called once per frame
+    void Update()
+    {
+        // The animator runs only while krn is faster than 2; at exactly 2 the previous state is
+        // kept.
+        if (GameObject.Find("krn").GetComponent<RCC_CarControllerV3>().speed > 2)
+        {
+            gameObject.GetComponent<Animator>().enabled = true;
+        }
+        else if (GameObject.Find("krn").GetComponent<RCC_CarControllerV3>().speed < 2)
+        {
+
+            gameObject.GetComponent<Animator>().enabled = false;
+                    
+        }
+    }
+}
