@@ -32,7 +32,7 @@ using System.Collections;using System.Collections.Generic;using UnityEngine;usin
 
 				// The scene load is requested before the flag is saved; this runs three seconds
 				// after the player is the one to cross last.
-				Application.LoadLevel ("PlayScreen");
+				Application.LoadLevel ("PlayScreen1");
 		PlayerPrefs.SetInt ("winning", 1);
 			
 	}

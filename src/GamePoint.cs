@@ -257,9 +257,9 @@ public class GamePoint : MonoBehaviour
 		}
 		Debug.Log (trailVectorPosition);
 		Debug.Log (trailVectorrotation);
-		// Keeps unloadblocks.a within 0 to 3 by wrapping any larger value back to 0.
-		if (unloadblocks.a > 3) {
-			unloadblocks.a = 0;
+		// Keeps unloadblocks.UnloadStep within 0 to 3 by wrapping any larger value back to 0.
+		if (unloadblocks.UnloadStep > 3) {
+			unloadblocks.UnloadStep = 0;
 		}
 
 		// The countdown runs only while q.tim is true, so pausing manage also freezes the clock

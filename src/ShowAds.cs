@@ -6,7 +6,7 @@ public class ShowAds : MonoBehaviour {
 	void Start () {
 		// GetInt returns zero for an unset key, so ads show by default.
 		if (PlayerPrefs.GetInt("ADSUNLOCK") == 0) {
-			if(!AdsScript.AdmobSplash){
+			if(!PauseSetting.AdmobSplash){
 			StartAppWrapper.showSplash ();
 		}
 	}

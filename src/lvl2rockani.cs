@@ -37,7 +37,7 @@ public class lvl2rockani : MonoBehaviour
         // rock hides after two.
         if (other.gameObject.tag =="Player" && q == false)
 		{
-            a.q = true;
+            a.Animate = true;
             Invoke("mc", 2);
             Invoke("mc1", 1);
             q = true;
