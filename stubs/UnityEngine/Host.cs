@@ -35,7 +35,7 @@ namespace UnityEngine
 		static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		static readonly List<Timer> invokes = new List<Timer>();
 		static readonly List<Timer> routines = new List<Timer>();
-		static readonly List<(Object target, double due)> doomed = new List<(Object, double)>();
+		static readonly List<(GameObject target, double due)> doomed = new List<(GameObject, double)>();
 		static readonly Dictionary<(Type, string, int), MethodInfo> found = new Dictionary<(Type, string, int), MethodInfo>();
 		static double now;
 		static int pending = -1;
@@ -90,7 +90,8 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			now += Time.deltaTime;
-			foreach (MonoBehaviour b in behaviours.ToArray())
+			MonoBehaviour[] scripts = behaviours.ToArray();
+			foreach (MonoBehaviour b in scripts)
 			{
 				if (!b.started && b.enabled && b.gameObject.activeInHierarchy)
 				{
@@ -98,7 +99,7 @@ namespace UnityEngine
 					Call(b, "Start");
 				}
 			}
-			foreach (MonoBehaviour b in behaviours.ToArray())
+			foreach (MonoBehaviour b in scripts)
 			{
 				if (b.started && b.enabled && b.gameObject.activeInHierarchy)
 				{
@@ -124,7 +125,7 @@ namespace UnityEngine
 					Resume(t);
 				}
 			}
-			foreach ((Object target, double due) d in doomed.ToArray())
+			foreach ((GameObject target, double due) d in doomed.ToArray())
 			{
 				if (d.due <= now + Early)
 				{
@@ -263,7 +264,7 @@ namespace UnityEngine
 			}
 			try
 			{
-				return method.Invoke(b, args.Take(method.GetParameters().Length).ToArray());
+				return method.Invoke(b, method.GetParameters().Length == 0 ? null : args);
 			}
 			catch (TargetInvocationException e)
 			{
@@ -315,7 +316,7 @@ namespace UnityEngine
 			t.due = now + (t.routine.Current is WaitForSeconds w ? w.seconds : 0f);
 		}
 
-		internal static void DestroyLater(Object target, float t)
+		internal static void DestroyLater(GameObject target, float t)
 		{
 			if (target == null)
 			{
@@ -324,15 +325,8 @@ namespace UnityEngine
 			doomed.Add((target, now + t));
 		}
 
-		static void Remove(Object target)
+		static void Remove(GameObject o)
 		{
-			if (target is Component c)
-			{
-				c.gameObject.components.Remove(c);
-				behaviours.Remove(c as MonoBehaviour);
-				return;
-			}
-			GameObject o = (GameObject)target;
 			o.destroyed = true;
 			objects.Remove(o);
 			behaviours.RemoveAll(b => b.gameObject == o);

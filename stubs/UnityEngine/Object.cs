@@ -17,11 +17,12 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// The object goes at the end of the frame in which t scaled seconds have passed.
+		/// The object goes at the end of the frame in which t scaled seconds have passed; the game
+		/// destroys whole objects only.
 		/// </summary>
 		public static void Destroy(Object obj, float t)
 		{
-			Host.DestroyLater(obj, t);
+			Host.DestroyLater((GameObject)obj, t);
 		}
 
 		/// <summary>
