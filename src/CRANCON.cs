@@ -83,6 +83,9 @@ public class CRANCON : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		// The lift hands its flags on to the tower animator.
+		updownsc.up = up;
+		updownsc.down = down;
 		// Scale grows 0.01 per frame, and the check comes before the step, so it can reach about
 		// 2.203.
 		if(up)

@@ -51,8 +51,12 @@ using System.Collections;using System.Collections.Generic;using UnityEngine;usin
 					// by one.
 					other.gameObject.SetActive (false);
 				} else if (other.gameObject.tag == "Player") {
-					// If the player is the car taken out, the result panel shows the stored
-					// PlayerPos and the scene changes after a delay.
+					// If the player is the car taken out, the player's place is i, the cars still
+					// in this round, and the last car left has won; the result panel shows the
+					// place and the scene changes after a delay.
+					PlayerPrefs.SetInt ("PlayerPos", i);
+					winorretry = i == 1 ? 1 : 0;
+					PlayerPrefs.SetInt ("winorretry", winorretry);
 					WinorFail.SetActive (true);
 					WFText.text = PlayerPrefs.GetInt ("PlayerPos") + "  Position";
 					Invoke ("func", 3);

@@ -7,7 +7,7 @@ public class lvl2rockani : MonoBehaviour
     public rock a;
     public bool q;
     /// <summary>
-    /// The static numb is shared by every rock and survives scene reloads in the same session.
+    /// The static numb is shared by every rock; Start sets it back to 0 for a new scene.
     /// numb1 copies it each frame for drill to read.
     /// </summary>
     public static int numb;
@@ -15,6 +15,7 @@ public class lvl2rockani : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
+        numb = 0;
     }
 	private void OnTriggerExit(Collider other)
 	{

@@ -27,7 +27,7 @@ public class scrollbarvalue : MonoBehaviour
         print("lock     ........." + PlayerPrefs.GetInt("lockNumb"));
         bar = gameObject.GetComponent<Scrollbar>();
         // Three levels per band: 0–3 give 0, 4–6 give .142, 13–14 give .56, 15–17 give .715, 18–20
-        // give .85699, and 21 gives 1. Values above 21 leave the bar unchanged.
+        // give .85699, and 21 or more gives 1.
         if (PlayerPrefs.GetInt("lockNumb") <=3)
         {
             bar = gameObject.GetComponent<Scrollbar>();
@@ -64,7 +64,7 @@ public class scrollbarvalue : MonoBehaviour
             bar.value = .85699f;
         }
 
-        else if (PlayerPrefs.GetInt("lockNumb") == 21)
+        else if (PlayerPrefs.GetInt("lockNumb") >= 21)
         {
             bar = gameObject.GetComponent<Scrollbar>();
             bar.value = 1;

@@ -76,18 +76,19 @@ public class CraneTests : Play
 	}
 
 	[Fact]
-	public void TowerAnimatorFollowsTheUpAndDownFlags()
+	public void TowerAnimatorFollowsTheCranesLift()
 	{
 		Level(3);
+		CRANCON crane = Get<CRANCON>();
 		Animator tower = Get<updownsc>().GetComponent<Animator>();
 		tower.enabled = false;
-		updownsc.up = true;
-		Host.Frame();
+		crane.StartLift();
+		Host.Run(0.04f);
 		Assert.True(tower.enabled);
 		Assert.False(tower.GetBool("tower"));
-		updownsc.up = false;
-		updownsc.down = true;
-		Host.Frame();
+		crane.upfalse();
+		crane.down1();
+		Host.Run(0.04f);
 		Assert.True(tower.GetBool("tower"));
 	}
 

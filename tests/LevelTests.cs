@@ -262,14 +262,9 @@ public class LevelTests : Play
 	[Fact]
 	public void EndingScreenShowsTheSavedOutcome()
 	{
-		PlayerPrefs.SetInt("winorretry", 1);
-		Level(1);
-		EndingScreen end = Get<EndingScreen>();
-		Assert.True(end.imageComplete.activeSelf);
-		Assert.True(end.nextBtn.activeSelf);
 		PlayerPrefs.SetInt("winorretry", 0);
 		Level(1);
-		end = Get<EndingScreen>();
+		EndingScreen end = Get<EndingScreen>();
 		Assert.True(end.imageFailed.activeSelf);
 		Assert.False(end.nextBtn.activeSelf);
 	}

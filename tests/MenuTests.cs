@@ -147,7 +147,7 @@ public class MenuTests : Play
 	[InlineData(15, 0.715f)]
 	[InlineData(20, 0.85699f)]
 	[InlineData(21, 1f)]
-	[InlineData(22, 0.5f)]
+	[InlineData(22, 1f)]
 	public void LevelListScrollsToTheBandOfTheUnlockedLevel(int lockNumb, float value)
 	{
 		PlayerPrefs.SetInt("lockNumb", lockNumb);

@@ -21,7 +21,6 @@ public abstract class Play : IDisposable
 		UnityAdsRewardedButton.rewar = false;
 		PauseSetting.AdmobSplash = false;
 		PauseSetting.levelbool = false;
-		lvl2rockani.numb = 0;
 		updownsc.up = false;
 		updownsc.down = false;
 	}

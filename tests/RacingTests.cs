@@ -40,8 +40,8 @@ public class RacingTests : Play
 	[Fact]
 	public void PlayerKnockedOutSeesTheResultAndReturnsToTheMenu()
 	{
+		PlayerPrefs.SetInt("winorretry", 1);
 		GamePoint p = Level(4);
-		PlayerPrefs.SetInt("PlayerPos", 3);
 		CheckKnock knock = Get<CheckKnock>();
 		GameObject[] rivals = GameObject.FindGameObjectsWithTag("Vehicle");
 		foreach (GameObject rival in rivals)
@@ -51,12 +51,31 @@ public class RacingTests : Play
 		Assert.False(knock.WinorFail.activeSelf);
 		Send(knock, "OnTriggerEnter", p.GetComponent<Collider>());
 		Assert.True(knock.WinorFail.activeSelf);
-		Assert.Equal("3  Position", knock.WFText.text);
+		Assert.Equal("6  Position", knock.WFText.text);
+		Assert.Equal(0, PlayerPrefs.GetInt("winorretry"));
 		Host.Run(2.9f);
 		Assert.Equal(Game, Application.loadedLevel);
 		Host.Run(0.1f);
 		Assert.Equal(Menu, Application.loadedLevel);
 		Assert.Equal(1, PlayerPrefs.GetInt("winning"));
+	}
+
+	[Fact]
+	public void PlayerLeftAloneWinsAndTheEndingScreenShowsIt()
+	{
+		GamePoint p = Level(10);
+		CheckKnock knock = Get<CheckKnock>();
+		Collider player = p.GetComponent<Collider>();
+		Send(knock, "OnTriggerEnter", player);
+		Send(knock, "OnTriggerEnter", Get<CarGet>().LassiterAI.AddComponent<BoxCollider>());
+		Host.Frame();
+		Send(knock, "OnTriggerEnter", player);
+		Assert.Equal("1  Position", knock.WFText.text);
+		Assert.Equal(1, PlayerPrefs.GetInt("winorretry"));
+		Open(Game);
+		EndingScreen end = Get<EndingScreen>();
+		Assert.True(end.imageComplete.activeSelf);
+		Assert.True(end.nextBtn.activeSelf);
 	}
 
 	[Fact]

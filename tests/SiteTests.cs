@@ -187,6 +187,30 @@ public class SiteTests : Play
 	}
 
 	[Fact]
+	public void RestartingLevelTwoCountsTheRocksAgain()
+	{
+		GamePoint p = Level(2);
+		lvl2rockani[] rocks = new lvl2rockani[11];
+		rocks[0] = Get<lvl2rockani>();
+		for (int i = 1; i < rocks.Length; i++)
+		{
+			rocks[i] = Object.Instantiate(rocks[0], rocks[0].transform.position, Quaternion.identity);
+		}
+		Host.Frame();
+		foreach (lvl2rockani rockTrigger in rocks)
+		{
+			Send(rockTrigger, "OnTriggerEnter", p.GetComponent<Collider>());
+		}
+		Host.Run(0.04f);
+		Assert.Equal(0.2f, Get<drill>().mainSlider.value);
+		Get<PauseSetting>().Restart();
+		Host.Frame();
+		Host.Run(0.04f);
+		Assert.Equal(0, lvl2rockani.numb);
+		Assert.Equal(0f, Get<drill>().mainSlider.value);
+	}
+
+	[Fact]
 	public void DrillSliderStaysEmptyOffLevelTwo()
 	{
 		Level(3);
