@@ -305,8 +305,8 @@ public class GamePoint : MonoBehaviour
 			{
 				star1.enabled=false;
 			}
-			// Once timer reaches zero this branch repeats every frame, so EndCan runs again each
-			// frame while the countdown keeps going.
+			// Once timer reaches zero this branch repeats every frame while the countdown keeps
+			// going; EndCan sets the fail screen up only the first time.
 			if(timer <= 0f)
 			{
 				EndCan();
@@ -707,6 +707,10 @@ public class GamePoint : MonoBehaviour
 	/// </summary>
 	public void EndCan()
 	{
+		// The clock calls this every frame once it is out, so the fail screen is set up once.
+		if(EndCanvas.enabled){
+			return;
+		}
 		AudioListener.volume=0;
 		PlayerPrefs.SetInt("SoundOnOff",1);
 		EndCanvas.enabled = true;
@@ -794,17 +798,16 @@ public class GamePoint : MonoBehaviour
 	public void EndCanWin()
 	{
 		print ("sfsdfsdfsdfsdfsdfsdfsdfsdfsdfsdfsdfsd");
-		// Example: 75 s left gives 3 stars and 20 s gives 2. Between 30 and 60 s, or at exactly 15
-		// s, StarNumber keeps whatever value it last had.
-		if(timer > 60)
+		// The stars left on screen: 30 s or more gives 3, 15 s or more gives 2, and less gives 1.
+		if(timer >= 30)
 		{
 			StarNumber = 3;
 		}
-		if(timer > 15 && timer < 30)
+		if(timer >= 15 && timer < 30)
 		{
 			StarNumber = 2;	
 		}
-		if(timer == 0){
+		if(timer < 15){
 			StarNumber = 1;
 		}
 
@@ -1046,7 +1049,7 @@ void OnTriggerEnter(Collider other)
 		}
 		else if(other.gameObject.tag == "sand")
 		{
-			if(crane = true)
+			if(crane == true)
 			{
 				clay.SetActive (true);
 				crane1 = true;
@@ -1054,7 +1057,7 @@ void OnTriggerEnter(Collider other)
 		}
 		else if(other.gameObject.tag == "sand1")
 		{
-			if(crane = true)
+			if(crane == true)
 			{
 				clay1.SetActive (true);
 				crane1 = true;
@@ -1062,7 +1065,7 @@ void OnTriggerEnter(Collider other)
 		}
 		else if(other.gameObject.tag == "sand2")
 		{
-			if(crane = true)
+			if(crane == true)
 			{
 				clay3.SetActive (true);
 				crane1 = true;
@@ -1070,7 +1073,7 @@ void OnTriggerEnter(Collider other)
 		}
 		else if(other.gameObject.tag == "sand3")
 		{
-			if(crane = true)
+			if(crane == true)
 			{
 				clay4.SetActive (true);
 				crane1 = true;

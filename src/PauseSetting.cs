@@ -31,8 +31,9 @@ public class PauseSetting : MonoBehaviour
             this.QuitCanvas.enabled = true;
         }
 
-        // This runs every frame, so a volume set elsewhere lasts only until the next Update.
-        if (PlayerPrefs.GetInt("SoundOnOff") == 0)
+        // This runs every frame, so a volume set elsewhere lasts only until the next Update. The
+        // open pause menu keeps the silence that pause set.
+        if (PlayerPrefs.GetInt("SoundOnOff") == 0 && !this.pauseCanvas.enabled)
         {
             AudioListener.volume = 1;
         }
@@ -182,7 +183,6 @@ public class PauseSetting : MonoBehaviour
         Time.timeScale = 1f;
         this.RCCCanvas.enabled = true;
         this.pauseCanvas.enabled = false;
-        PlayerPrefs.SetInt("SoundOnOff", 0);
 
         if (PlayerPrefs.GetInt("ADSUNLOCK") == 0)
         {

@@ -25,7 +25,7 @@ public class cran3 : MonoBehaviour {
 
 		// Maps the slider to a pitch that rises in steps of about 6 to 8 degrees, from -210 at 0
 		// to -108 at 1; the other two angles stay at -1260.
-		if (bar.value == 0) {
+		if (bar.value < 0.05f) {
 			print (bar);
 			X.transform.localEulerAngles = new Vector3 (-210f, -1260, -1260f);
 		}
@@ -65,7 +65,7 @@ public class cran3 : MonoBehaviour {
 			print (bar);
 			X.transform.localEulerAngles = new Vector3 (-156f, -1260, -1260f);
 		}
-		else if (bar.value >= 0.5f && bar.value < 0.55f){
+		else if (bar.value >= 0.5f && bar.value < 0.6f){
 			print (bar);
 			X.transform.localEulerAngles = new Vector3 (-150f, -1260, -1260f);
 		}
@@ -77,11 +77,11 @@ public class cran3 : MonoBehaviour {
 			print (bar);
 			X.transform.localEulerAngles = new Vector3 (-138f, -1260, -1260f);
 		}
-		else if (bar.value >= 0.7f && bar.value < 0.75f){
+		else if (bar.value >= 0.7f && bar.value < 0.8f){
 			print (bar);
 			X.transform.localEulerAngles = new Vector3 (-130f, -1260, -1260f);
 		}
-		else if (bar.value >= 0.8f && bar.value < 0.85f){
+		else if (bar.value >= 0.8f && bar.value < 0.9f){
 			print (bar);
 			X.transform.localEulerAngles = new Vector3 (-122f, -1260, -1260f);
 		}

@@ -26,8 +26,9 @@ public class jackscrpt : MonoBehaviour
 
 	public void Anim()
 	{
-		// A speed of -1 plays the "Take 001" clip backwards.
+		// A speed of -1 plays the "Take 001" clip backwards, from its end.
 		Take["Take 001"].speed = -1;
+		Take["Take 001"].time = Take["Take 001"].length;
 		Take.Play();
 		print("control");
 	}

@@ -66,8 +66,8 @@ public class manage : MonoBehaviour
 	public GameObject adpanel;
 	
 	/// <summary>
-	/// Lower-case name, so Unity never calls this as a Start message; it runs only if something
-	/// calls it by name.
+	/// Lower-case name, so Unity never calls this as a Start message; Awake calls it before the
+	/// level blocks, so levels 7 and 17 still turn rcc1 on.
 	/// </summary>
 	void start()
 	{
@@ -92,6 +92,7 @@ public class manage : MonoBehaviour
 	void Awake()
 	{
 		manageobject = this;
+		start();
 		// The RCC object starts hidden; camstnl or instremove turn it back on for the levels that
 		// drive with it.
 		rcc.SetActive(false);
@@ -608,8 +609,8 @@ public class manage : MonoBehaviour
 
 
 		
-			// Checks only "spcllvl", not the level number, so any level that still has spcllvl 11
-			// saved gets the RCC controls.
+			// Checks only "spcllvl", not the level number; start() has cleared it on every level but
+			// 11.
 			if (PlayerPrefs.GetInt("spcllvl") == 11)
 			{
 				rcc.SetActive(true);

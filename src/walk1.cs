@@ -16,9 +16,10 @@ public class walk1 : MonoBehaviour
     {
         if (other.gameObject.tag == "Player")
         {
-            // Freezes all position and rotation of machine for 8 s after the Player enters.
+            // Freezes all position and rotation of machine for 8 s after the Player last enters.
             GameObject.Find("machine").GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
 
+            CancelInvoke();
             Invoke("unfreez", 8f);
         }
     }

@@ -153,8 +153,11 @@ public class BridgeTests : Play
 		Host.Run(2.1f);
 		Assert.True(bridge.mainfor.activeSelf);
 
+		AnimationState take = jacks.GetComponent<Animation>()["Take 001"];
+		take.length = 2f;
 		jacks.Anim();
-		Assert.Equal(-1f, jacks.GetComponent<Animation>()["Take 001"].speed);
+		Assert.Equal(-1f, take.speed);
+		Assert.Equal(2f, take.time);
 		Assert.True(jacks.GetComponent<Animation>().isPlaying);
 
 		brdpick pick = Get<brdpick>();

@@ -208,6 +208,7 @@ public class CraneTests : Play
 	public void ThreeLoadsOfSandMakeThreeRocksAndTheMachineTakesOver()
 	{
 		GamePoint p = Level(9);
+		p.crane = true;
 		loader load = Get<loader>();
 		Collider truck = p.GetComponent<Collider>();
 		Send(load, "OnTriggerEnter", truck);

@@ -139,6 +139,10 @@ public class HandOverTests : Play
 		Send(p, "OnTriggerEnter", Zone("wateroff"));
 		Assert.False(p.water.activeSelf);
 		Send(p, "OnTriggerEnter", Zone("sand2"));
+		Assert.False(p.clay3.activeSelf);
+		Assert.False(p.crane1);
+		p.crane = true;
+		Send(p, "OnTriggerEnter", Zone("sand2"));
 		Assert.True(p.clay3.activeSelf);
 		Assert.True(p.crane1);
 

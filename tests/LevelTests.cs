@@ -59,6 +59,9 @@ public class LevelTests : Play
 		Assert.False(m.instructions[0].activeSelf);
 		m.instremove();
 		Assert.True(m.rcc.activeSelf);
+		Level(3);
+		Get<manage>().instremove();
+		Assert.False(Get<manage>().rcc.activeSelf);
 
 		PlayerPrefs.SetInt("spcllvl", 0);
 		Level(11);
@@ -97,6 +100,8 @@ public class LevelTests : Play
 		Assert.False(p.EndCanvas.enabled);
 		Host.Run(14.4f);
 		Assert.True(p.EndCanvas.enabled);
+		Host.Run(2f);
+		Assert.Single(AdLog.Calls, call => call == "admob banner MediumRectangle TOP_LEFT defaultBanner");
 		Assert.True(p.imageFailed.activeSelf);
 		Assert.True(p.tryBtn.activeSelf);
 		Assert.False(p.nextBtn.activeSelf);
@@ -181,14 +186,17 @@ public class LevelTests : Play
 		Assert.Equal(0f, AudioListener.volume);
 	}
 
-	[Fact]
-	public void TwoStarsWhenUnderThirtySecondsAreLeft()
+	[Theory]
+	[InlineData(255f, 3)]
+	[InlineData(280f, 2)]
+	[InlineData(290f, 1)]
+	public void StarsFollowTheTimeLeft(float played, int stars)
 	{
 		GamePoint p = Level(2);
 		Get<manage>().instremove();
-		Host.Run(280f);
+		Host.Run(played);
 		p.EndCanWin();
-		Assert.Equal(2, PlayerPrefs.GetInt("L2Star"));
+		Assert.Equal(stars, PlayerPrefs.GetInt("L2Star"));
 	}
 
 	[Fact]

@@ -55,6 +55,11 @@ public class PauseTests : Play
 		AudioListener.volume = 1f;
 		Host.Frame();
 		Assert.Equal(0f, AudioListener.volume);
+		pause.pause();
+		pause.Resume();
+		Host.Frame();
+		Assert.Equal(1, PlayerPrefs.GetInt("SoundOnOff"));
+		Assert.Equal(0f, AudioListener.volume);
 		pause.ToggleSound();
 		Assert.Equal(0, PlayerPrefs.GetInt("SoundOnOff"));
 		Assert.True(pause.soundon.activeSelf);

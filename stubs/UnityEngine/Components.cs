@@ -38,6 +38,11 @@ namespace UnityEngine
 	public class AnimationState
 	{
 		public float speed { get; set; } = 1f;
+		public float time { get; set; }
+		/// <summary>
+		/// The clip's length in seconds, as its asset gives it.
+		/// </summary>
+		public float length { get; set; }
 	}
 
 	public class Animation : Behaviour
