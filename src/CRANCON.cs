@@ -6,7 +6,7 @@ public class CRANCON : MonoBehaviour {
 
 	public GameObject TurnTable,ReachArm,LiftBar;
 	public bool right,left,forw,back;
-	public static CRANCON craobjct;
+	public static CRANCON Instance;
 	public Animator animator;
 	public bool up,down;
 	public AudioSource TurnSound,LiftSound,MoveSound;
@@ -23,7 +23,7 @@ public class CRANCON : MonoBehaviour {
 	/// Set in Awake so other scripts can use it from Start; the last instance to awake wins.
 	/// </summary>
 	void Awake(){
-		craobjct = this;
+		Instance = this;
 
 
 	}

@@ -941,7 +941,7 @@ public class GamePoint : MonoBehaviour
 		truckcam.SetActive(false);
 		orignaltruck.SetActive(false);
 		cranecontrol.SetActive(true);
-		camerasc.ko.cameracall();
+		camerasc.Instance.cameracall();
 	}
 	/// <summary>
 	/// Each call flips the renderer's visibility; calling it on a timer makes the object blink.
@@ -975,7 +975,7 @@ public class GamePoint : MonoBehaviour
 		{
 			TimerBool = false;
 
-			sliderscript.svalu.mainSlider.value = 0.0f;
+			sliderscript.Instance.mainSlider.value = 0.0f;
 			parkingloading.SetActive(false);
 			Invoke ("tioff", 0.5f);
 		}
@@ -983,7 +983,7 @@ public class GamePoint : MonoBehaviour
 		if(other.gameObject.tag=="EndBox")
 		{
 			TimerBool = false;
-			sliderscript.svalu.mainSlider.value = 0.0f;
+			sliderscript.Instance.mainSlider.value = 0.0f;
 			parkingloading.SetActive(false);
 			Invoke ("tioff", 0.5f);
 		}

@@ -21,22 +21,22 @@ public class blocksc : MonoBehaviour
             {
                 block.SetActive(false);
                 block1.SetActive(true);
-                brdgcons.po.panel();
-                brdgcons.po.brdgcube.SetActive(false);
+                brdgcons.Instance.panel();
+                brdgcons.Instance.brdgcube.SetActive(false);
             }
 
             else if (hitCount==1)
             {
                 block.SetActive(false);
                 block2.SetActive(true);
-                brdgcons.po.brdgcube.SetActive(false);
+                brdgcons.Instance.brdgcube.SetActive(false);
                 manage.manageobject.brdgebtns.SetActive(false);
-                brdgcons.po.forwardfalse();
-                brdgcons.po.backfalse();
-                brdgcons.po.forwardfalse1();
-                brdgcons.po.backfalse2();
-                brdgcons.po.upfalse();
-                brdgcons.po.downfalse();
+                brdgcons.Instance.forwardfalse();
+                brdgcons.Instance.backfalse();
+                brdgcons.Instance.forwardfalse1();
+                brdgcons.Instance.backfalse2();
+                brdgcons.Instance.upfalse();
+                brdgcons.Instance.downfalse();
                 // Invoke finds win by name, so renaming that method stops the win call without any
                 // compile error.
                 Invoke("win", 3);

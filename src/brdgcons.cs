@@ -53,7 +53,7 @@ public class brdgcons : MonoBehaviour {
 	/// Set in Awake so other scripts can reach this instance; the last one to wake wins if the
 	/// scene holds more than one.
 	/// </summary>
-	public static brdgcons po;
+	public static brdgcons Instance;
 
 	public GameObject cubepanels;
 	public GameObject brgefirstcube;
@@ -84,7 +84,7 @@ public class brdgcons : MonoBehaviour {
 	}
 	void Awake ()
 	{
-		po = this;
+		Instance = this;
 	}
 
 
@@ -268,7 +268,7 @@ public class brdgcons : MonoBehaviour {
 		cam3.SetActive (false);
 		cam1.SetActive (true);
 		jeck13.SetActive (false);
-		jackscrpt.pl.jeckof ();
+		jackscrpt.Instance.jeckof ();
 		down = false; 
 		v1.Stop ();
 		up = false;

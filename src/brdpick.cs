@@ -12,16 +12,16 @@ public class brdpick : MonoBehaviour {
 	}
 	/// <summary>
 	/// Touching the second panel trigger swaps the panel objects, resets the machine through
-	/// brdgcons.po and turns forward driving back on.
+	/// brdgcons.Instance and turns forward driving back on.
 	/// </summary>
 	void OnTriggerEnter(Collider other)
 	{
 		if (other.gameObject.tag == "panelpick2") {
 			brdgepane1.SetActive (true);
 			brdgepanel2.SetActive (false);
-			brdgcons.po.panelpicked ();
-			brdgcons.po.jackup ();
-			brdgcons.po.pfor.SetActive (true);
+			brdgcons.Instance.panelpicked ();
+			brdgcons.Instance.jackup ();
+			brdgcons.Instance.pfor.SetActive (true);
 
 		}
 	}

@@ -9,7 +9,7 @@ public class camerasc : MonoBehaviour {
 	/// <summary>
 	/// Set in Awake so other scripts can reach the camera switcher.
 	/// </summary>
-	public static camerasc ko; 
+	public static camerasc Instance; 
 	// Use this for initialization
 	void Start ()
 	{
@@ -17,7 +17,7 @@ public class camerasc : MonoBehaviour {
 	}
 	void Awake ()
 	{
-		ko = this;
+		Instance = this;
 	}
 
 	public void cameracall()

@@ -13,7 +13,7 @@ public class crancon2 : MonoBehaviour {
 	/// <summary>
 	/// Set in Awake so other scripts can reach this instance.
 	/// </summary>
-	public static crancon2 sou;
+	public static crancon2 Instance;
 
 	void Start ()
 	{
@@ -24,7 +24,7 @@ public class crancon2 : MonoBehaviour {
 
 	void Awake ()
 	{
-		sou = this;
+		Instance = this;
 	}
 
 

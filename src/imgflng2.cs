@@ -9,13 +9,13 @@ public class imgflng2 : MonoBehaviour
 {
     public Image panelim;
     public Canvas poi;
-    public static imgflng2 aka;
+    public static imgflng2 Instance;
     public static bool adp;
 
     void Awake()
     {
         panelim.fillAmount = 0;
-        aka = this;
+        Instance = this;
         adp = false;
     }
 

@@ -9,7 +9,7 @@ public class jackscrpt : MonoBehaviour
 	public GameObject jeck1, jeck12, jeck13;
 	public GameObject jeckcube,jeckcube2;
 	Animation Take;
-	public static jackscrpt pl;
+	public static jackscrpt Instance;
 
 	// Start is called before the first frame update
 	void Start()
@@ -19,9 +19,9 @@ public class jackscrpt : MonoBehaviour
 	}
 	void Awake()
 	{
-		// Awake sets the static pl before any Start runs, so other scripts can reach the last
+		// Awake sets the static Instance before any Start runs, so other scripts can reach the last
 		// loaded instance.
-		pl = this;
+		Instance = this;
 	}
 
 	public void Anim()

@@ -69,8 +69,8 @@ public class loader : MonoBehaviour {
         this.rcccanvas.SetActive(true);
         this.machinebefore.SetActive(false);
         this.SideCamera.SetActive(false);
-        crancon2.sou.rightfalse();
-        crancon2.sou.leftfalse();
+        crancon2.Instance.rightfalse();
+        crancon2.Instance.leftfalse();
     }
 
     private void Update()

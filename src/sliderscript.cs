@@ -4,12 +4,12 @@ using UnityEngine.UI;
 public class sliderscript : MonoBehaviour
 {
     public Slider mainSlider;
-    public static sliderscript svalu;
+    public static sliderscript Instance;
     // Start is called before the first frame update
     void Start()
     {
         // The static handle is set only in Start, so it is null before then.
-        svalu = this;
+        Instance = this;
        mainSlider.value = 0;
     }
         void Update()

@@ -91,12 +91,12 @@ public class unloadblocks : MonoBehaviour
 
                 // All crane inputs are released before the crane controls are hidden, so no
                 // movement stays held.
-                CRANCON.craobjct.rightfalse();
-                CRANCON.craobjct.leftfalse();
-                CRANCON.craobjct.forwardfalse();
-                CRANCON.craobjct.backfalse();
-                CRANCON.craobjct.upfalse();
-                CRANCON.craobjct.downfalse();
+                CRANCON.Instance.rightfalse();
+                CRANCON.Instance.leftfalse();
+                CRANCON.Instance.forwardfalse();
+                CRANCON.Instance.backfalse();
+                CRANCON.Instance.upfalse();
+                CRANCON.Instance.downfalse();
 
 
                 // winnn is set immediately, and the win screen follows 3 s later.
@@ -119,12 +119,12 @@ public class unloadblocks : MonoBehaviour
                 blocks[3].SetActive(true);
                 cubesafter[3].SetActive(false);
 
-                CRANCON.craobjct.rightfalse();
-                CRANCON.craobjct.leftfalse();
-                CRANCON.craobjct.forwardfalse();
-                CRANCON.craobjct.backfalse();
-                CRANCON.craobjct.upfalse();
-                CRANCON.craobjct.downfalse();
+                CRANCON.Instance.rightfalse();
+                CRANCON.Instance.leftfalse();
+                CRANCON.Instance.forwardfalse();
+                CRANCON.Instance.backfalse();
+                CRANCON.Instance.upfalse();
+                CRANCON.Instance.downfalse();
 
                 Invoke("win", 3f);
                 winnn = true;
