@@ -17,7 +17,7 @@ public class GamePoint : MonoBehaviour
 	private float timer;
 	private int minutes;
 	private int seconds;
-	bool shaomao;
+	bool hidden;
 	public bool TimerBool;
 	private float timeincr;
 	public GameObject tryBtn;
@@ -948,15 +948,15 @@ public class GamePoint : MonoBehaviour
 	/// </summary>
 	void showGogo()
 	{
-		if(shaomao == false)
+		if(hidden == false)
 		{
 			rendering.enabled = false;
-			shaomao = true;
+			hidden = true;
 		}
 		else
 		{
 			rendering.enabled = true ;
-			shaomao = false;
+			hidden = false;
 		}
 	}
 

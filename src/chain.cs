@@ -13,12 +13,12 @@ public class chain : MonoBehaviour
 	{
 		// The Animator runs only while the vehicle named "drill" is faster than 2; at exactly 2 it
 		// keeps whatever state it already had.
-		float dist = GameObject.Find ("drill").GetComponent<RCC_CarControllerV3> ().speed;
-		if (dist > 2f)
+		float speed = GameObject.Find ("drill").GetComponent<RCC_CarControllerV3> ().speed;
+		if (speed > 2f)
 		{
 			gameObject.GetComponent<Animator>().enabled = true;
 		}
-		else if (dist < 2f)
+		else if (speed < 2f)
 		{	
 			gameObject.GetComponent<Animator>().enabled = false;
 		}

@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 
 public class onoff_script : MonoBehaviour
 {
-    bool shaomao;
+    bool hidden;
     Renderer rendering;
     // Start is called before the first frame update
     void Start()
@@ -19,15 +19,15 @@ public class onoff_script : MonoBehaviour
     }
     void showGogo()
     {
-        if (shaomao == false)
+        if (hidden == false)
         {
             rendering.enabled = false;
-            shaomao = true;
+            hidden = true;
         }
         else
         {
             rendering.enabled = true;
-            shaomao = false;
+            hidden = false;
         }
     }
 

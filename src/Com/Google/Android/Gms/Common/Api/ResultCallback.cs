@@ -3,8 +3,8 @@ namespace Com.Google.Android.Gms.Common.Api
 	/// <summary>
 	/// R must be a Result; onResult receives the finished result.
 	/// </summary>
-	public interface ResultCallback<R> where R : Com.Google.Android.Gms.Common.Api.Result
+	public interface ResultCallback<R> where R : Result
 	{
-		void onResult(R arg_Result_1);
+		void onResult(R result);
 	}
 }
