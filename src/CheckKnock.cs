@@ -44,7 +44,7 @@ using System.Collections;using System.Collections.Generic;using UnityEngine;usin
 			// The car whose crossing makes i equal j is the one eliminated; i then resets so the
 			// next round counts from zero.
 			if (i == j) {
-				knock.text = (i + " One ").ToString ();
+				knock.text = i + " One ";
 				if (other.gameObject.tag == "Vehicle") {
 
 					// A rival eliminated this way disappears, so the next frame's count shrinks j

@@ -1033,19 +1033,19 @@ void OnTriggerEnter(Collider other)
 		}
 		else if(other.gameObject.tag == "water")
 		{
-			water.gameObject.SetActive (true);
+			water.SetActive (true);
 		}
 		else if(other.gameObject.tag == "wateroff")
 		{
-			water.gameObject.SetActive (false);
+			water.SetActive (false);
 		}
 		else if(other.gameObject.tag == "paint")
 		{
-			paint.gameObject.SetActive (true);
+			paint.SetActive (true);
 		}
 		else if(other.gameObject.tag == "paintoff")
 		{
-			paint.gameObject.SetActive (false);
+			paint.SetActive (false);
 		}
 		else if(other.gameObject.tag == "sand")
 		{
@@ -1315,31 +1315,31 @@ void OnTriggerEnter(Collider other)
 		if (PlayerPrefs.GetInt ("LevelNumber") == 4 || PlayerPrefs.GetInt ("LevelNumber") == 8 ||PlayerPrefs.GetInt ("LevelNumber") == 14 || PlayerPrefs.GetInt ("LevelNumber") == 19 || PlayerPrefs.GetInt ("LevelNumber") == 21) {
 			if (trailVectorPosition.x != 0) {
 				if (machine.activeInHierarchy) {
-					machine.gameObject.transform.position = trailVectorPosition;
-					machine.gameObject.transform.eulerAngles = trailVectorrotation;
+					machine.transform.position = trailVectorPosition;
+					machine.transform.eulerAngles = trailVectorrotation;
 				}
 				if (roller.activeInHierarchy) {
-					roller.gameObject.transform.position = trailVectorPosition;
-					roller.gameObject.transform.eulerAngles = trailVectorrotation;
+					roller.transform.position = trailVectorPosition;
+					roller.transform.eulerAngles = trailVectorrotation;
 				}
 				if (tractor.activeInHierarchy) {
-					tractor.gameObject.transform.position = trailVectorPosition;
-					tractor.gameObject.transform.eulerAngles = trailVectorrotation;
+					tractor.transform.position = trailVectorPosition;
+					tractor.transform.eulerAngles = trailVectorrotation;
 				}
 			}
 		} 
 		if (PlayerPrefs.GetInt ("LevelNumber") == 11 && PlayerPrefs.GetInt ("spcllvl") == 11 && trailVectorPosition.x != 0) {
 			if (machine.activeInHierarchy) {
-				machine.gameObject.transform.position = trailVectorPosition;
-				machine.gameObject.transform.eulerAngles = trailVectorrotation;
+				machine.transform.position = trailVectorPosition;
+				machine.transform.eulerAngles = trailVectorrotation;
 			}
 			if (roller.activeInHierarchy) {
-				roller.gameObject.transform.position = trailVectorPosition;
-				roller.gameObject.transform.eulerAngles = trailVectorrotation;
+				roller.transform.position = trailVectorPosition;
+				roller.transform.eulerAngles = trailVectorrotation;
 			}
 			if (tractor.activeInHierarchy) {
-				tractor.gameObject.transform.position = trailVectorPosition;
-				tractor.gameObject.transform.eulerAngles = trailVectorrotation;
+				tractor.transform.position = trailVectorPosition;
+				tractor.transform.eulerAngles = trailVectorrotation;
 			}
 		}
 

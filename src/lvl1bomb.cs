@@ -13,7 +13,7 @@ public class lvl1bomb : MonoBehaviour {
     private void ppplant()
     {
         this.bombb1.SetActive(true);
-        this.bombb2.gameObject.SetActive(false);
+        this.bombb2.SetActive(false);
     }
 
     private void Update()

@@ -587,7 +587,7 @@ public class manage : MonoBehaviour
 				rcc.SetActive(false);
 
 				mobilestick.SetActive(true);
-				mobile.gameObject.GetComponent<Image>().enabled = true;
+				mobile.enabled = true;
 			}
             
 			if (PlayerPrefs.GetInt("LevelNumber") == 2)
@@ -604,7 +604,7 @@ public class manage : MonoBehaviour
 				rcc.SetActive(false);
 
 				mobilestick.SetActive(true);
-				mobile.gameObject.GetComponent<Image>().enabled = true;
+				mobile.enabled = true;
 			}
 
 

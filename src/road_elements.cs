@@ -41,10 +41,9 @@ using UnityEngine;
            cam.SetActive(true);
            camoof.SetActive(false);
            rcccanvas.SetActive(false);
-           Rigidbody rb= truck.GetComponent<Rigidbody>();
           // Freezes position only; the truck can still rotate. The truck needs a Rigidbody or this
           // throws.
-          rb.constraints=RigidbodyConstraints.FreezePosition;
+          truck.GetComponent<Rigidbody>().constraints=RigidbodyConstraints.FreezePosition;
            Invoke("win",5);
 	}
 void win()

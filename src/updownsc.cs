@@ -20,11 +20,11 @@ public class updownsc : MonoBehaviour
     {
         if(!up)
         {
-            animator.GetComponent<Animator>().enabled = false;
+            animator.enabled = false;
         }
         if (!down)
         {
-            animator.GetComponent<Animator>().enabled = false;
+            animator.enabled = false;
         }
         
     }
@@ -34,13 +34,13 @@ public class updownsc : MonoBehaviour
         // If both flags are true, down is applied last, so tower ends true.
         if(up)
         {
-            animator.GetComponent<Animator>().enabled = true;
+            animator.enabled = true;
             animator.SetBool("tower", false);
             Debug.Log("up is true");
         }
         if (down)
         {
-            animator.GetComponent<Animator>().enabled = true;
+            animator.enabled = true;
             animator.SetBool("tower", true);
             Debug.Log("down is true");
         }

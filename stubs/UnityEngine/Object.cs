@@ -62,7 +62,6 @@ namespace UnityEngine
 			Host.Add(this);
 		}
 
-		public GameObject gameObject => this;
 		public bool activeSelf => active;
 		public bool activeInHierarchy => active && !destroyed;
 
