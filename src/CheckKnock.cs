@@ -1,10 +1,10 @@
 using System.Collections;using System.Collections.Generic;using UnityEngine;using UnityEngine.UI;public class CheckKnock : MonoBehaviour {
 
 	public Text knock;
-	int i;
+	int crossed;
 
 
-	int j;
+	int racers;
 	private int winorretry;
 	GameObject[] AICars;
 	public GameObject WinorFail;
@@ -22,9 +22,9 @@ using System.Collections;using System.Collections.Generic;using UnityEngine;usin
 	// Update is called once per frame
 	void Update () {
 		AICars = GameObject.FindGameObjectsWithTag ("Vehicle");
-		// j is one more than the rivals still active; with five rivals and the player, j is 6, so
-		// the trigger acts on each sixth crossing.
-		j = AICars.Length+1;
+		// racers is one more than the rivals still active; with five rivals and the player it is 6,
+		// so the trigger acts on each sixth crossing.
+		racers = AICars.Length+1;
 	}
 
 	void func(){
@@ -40,22 +40,22 @@ using System.Collections;using System.Collections.Generic;using UnityEngine;usin
 	void OnTriggerEnter(Collider other){
 		// Only rival or player cars count; anything else passing the trigger is ignored.
 		if (other.gameObject.tag == "Vehicle" || other.gameObject.tag == "Player") {
-			i++;
-			// The car whose crossing makes i equal j is the one eliminated; i then resets so the
-			// next round counts from zero.
-			if (i == j) {
-				knock.text = i + " One ";
+			crossed++;
+			// The car whose crossing makes crossed equal racers is the one eliminated; crossed then
+			// resets so the next round counts from zero.
+			if (crossed == racers) {
+				knock.text = crossed + " One ";
 				if (other.gameObject.tag == "Vehicle") {
 
-					// A rival eliminated this way disappears, so the next frame's count shrinks j
-					// by one.
+					// A rival eliminated this way disappears, so the next frame's count shrinks
+					// racers by one.
 					other.gameObject.SetActive (false);
 				} else if (other.gameObject.tag == "Player") {
-					// If the player is the car taken out, the player's place is i, the cars still
-					// in this round, and the last car left has won; the result panel shows the
-					// place and the scene changes after a delay.
-					PlayerPrefs.SetInt ("PlayerPos", i);
-					winorretry = i == 1 ? 1 : 0;
+					// If the player is the car taken out, the player's place is crossed, the cars
+					// still in this round, and the last car left has won; the result panel shows
+					// the place and the scene changes after a delay.
+					PlayerPrefs.SetInt ("PlayerPos", crossed);
+					winorretry = crossed == 1 ? 1 : 0;
 					PlayerPrefs.SetInt ("winorretry", winorretry);
 					WinorFail.SetActive (true);
 					WFText.text = PlayerPrefs.GetInt ("PlayerPos") + "  Position";
@@ -63,7 +63,7 @@ using System.Collections;using System.Collections.Generic;using UnityEngine;usin
 
 				}
 
-				i = 0;
+				crossed = 0;
 			}
 		}
 	}

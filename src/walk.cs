@@ -2,18 +2,18 @@ using UnityEngine;
 
 public class walk : MonoBehaviour
 {
-    Transform player;
+    Transform parking;
     // Start is called before the first frame update
     void Start()
     {
-        // A parkingtag object must exist at Start, or player stays null and Update fails.
-        player = GameObject.FindWithTag("parkingtag").transform;
+        // A parkingtag object must exist at Start, or parking stays null and Update fails.
+        parking = GameObject.FindWithTag("parkingtag").transform;
     }
 
     // Update is called once per frame
     void Update()
     {
-        transform.LookAt(player.position);
+        transform.LookAt(parking.position);
     }
 
     private void OnTriggerEnter(Collider other)
